@@ -64,7 +64,7 @@ namespace はがき専科
 				}
 			}
 			while( !Fg && Retry );
-			if( !Fg ) SaveDataSaveDir();
+			if( !Fg ) { CMainForm.DataSaveDir = CApp.GetUserAppDataPath(); SaveDataSaveDir(); }
 		}
 
 		public static void SaveDataSaveDir()

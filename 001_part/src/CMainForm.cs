@@ -19,7 +19,7 @@ namespace はがき専科
 		internal static string DataSaveDir;
 		internal static string NextDataSaveDir;
 		internal static bool DataCpoyReq;
-		internal static CMainFormSize FormSizeInit;
+		internal static CMainFormSize FormSizeInit = new CMainFormSize();
 
 		internal static string CommonFontName = "Arial";
 		internal static int Mode;
@@ -354,9 +354,9 @@ namespace はがき専科
 		{
 			using (CMainViewListSelect Dlg = new CMainViewListSelect())
 			{
-				// Only Continue applies the new layout. Any other result just reapplies column
+				// Only OK applies the new layout. Any other result just reapplies column
 				// visibility.
-				if (Dlg.ShowDialog() == System.Windows.Forms.DialogResult.Continue)
+				if (Dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{
 					FileViewItemSet();
 					// Form size and splitter are reset only when InitCheck is set. Column widths
