@@ -1,13 +1,6 @@
-using DllPicture;
-
-// Placeholders of the issues "Back-side designs: the picture library DllPicture, and printing the picture side",
-// "CSV export and import of recipients and senders" and "Help menu, map, and their stand-ins"
+// Placeholders of the issue "CSV export and import of recipients and senders"
 namespace はがき専科
 {
-	public class CBackPrintAction
-	{
-		public CBackPrintAction( CMultiPicture Picture ) { throw new System.NotImplementedException( "Back-side designs: the picture library DllPicture, and printing the picture side" ); }
-	}
 	public static class CPersonDataInput
 	{
 		public static void StartPersonDataInput( CMainForm MainForm ) { throw new System.NotImplementedException( "CSV export and import of recipients and senders" ); }
@@ -23,9 +16,5 @@ namespace はがき専科
 	public static class CSenderDataOutput
 	{
 		public static void StartSenderDataOutpu( CMainForm MainForm ) { throw new System.NotImplementedException( "CSV export and import of recipients and senders" ); }
-	}
-	public static class CGoogleMapView
-	{
-		public static void GoogleMapAddressView( string Address1, string Address2 ) { throw new System.NotImplementedException( "Help menu, map, and their stand-ins" ); }
 	}
 }
