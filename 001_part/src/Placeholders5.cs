@@ -6,6 +6,5 @@ namespace はがき専科
 	public class CBackPrintAction
 	{
 		public CBackPrintAction( CMultiPicture Picture ) { throw new System.NotImplementedException( "Back-side designs: the picture library DllPicture, and printing the picture side" ); }
-}
 	}
 }
