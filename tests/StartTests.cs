@@ -22,6 +22,7 @@ namespace はがき専科
 				Assert.Equal( 2, Grid.Rows.Count );
 				Assert.Equal( "鈴木花子", ( (CPersonData)Grid.Rows[1].Cells["C_Object"].Value ).Name );
 				Assert.Contains( "（年賀はがきモード）", MainForm.Text );
+				Assert.True( TestData.Get< CPostCardView >( MainForm, "PB_PostCard" ).Height > 100 );
 				TestData.Get< DataGridViewColumn >( MainForm, "C_Name" ).Width = 133;
 				MainForm.Close();
 				MainForm.Dispose();

@@ -879,18 +879,19 @@ namespace はがき専科
 			FormSize.FormSize = this.Size;
 			FormSize.SplitterDistance = SC_List.SplitterDistance;
 			// The grid is sized with a small inset inside the left panel.
-			DGB_登録データ.Width = SC_List.Panel1.Width - 3;
-			DGB_登録データ.Height = SC_List.Panel1.Height - 4;
+			DGB_登録データ.Width = SC_List.Panel1.ClientSize.Width - 3;
+			DGB_登録データ.Height = SC_List.Panel1.ClientSize.Height - 4;
 			// The right margin pushes the right-aligned view-settings item so it stays above the
 			// left panel and does not sit over the preview.
-			TSMI_表示設定.Margin = new System.Windows.Forms.Padding(0, 0, Size.Width - SC_List.Panel1.Width - 25, 0);
+			TSMI_表示設定.Margin = new System.Windows.Forms.Padding(0, 0, Size.Width - SC_List.Panel1.ClientSize.Width - 25, 0);
 		}
 
 		private void SC_List_Panel2_ClientSizeChanged(object sender, EventArgs e)
 		{
+			// ClientSize, not Width/Height: under Mono a panel not yet shown reports Width and Height 0.
 			// 120 pixels below the card are reserved for the map button and the record panel.
-			int PHeight = SC_List.Panel2.Height - 120;
-			int PWidth = SC_List.Panel2.Width - 12;
+			int PHeight = SC_List.Panel2.ClientSize.Height - 120;
+			int PWidth = SC_List.Panel2.ClientSize.Width - 12;
 			// The preview keeps a height/width ratio of 1.48, limited by whichever side is
 			// tighter. For example, a panel 300×500 gives PWidth 288 and PHeight 380; 288×1.48 ≈
 			// 426 > 380, so the card becomes 256×380.
