@@ -33,7 +33,15 @@ namespace DllShare
 		{
 			try
 			{
-				System.Diagnostics.Process.Start( Address );
+				// Mono の Process.Start( アドレス ) は xdg-open を探すだけで起動しないので、Linux では xdg-open に渡す。
+				if( Environment.OSVersion.Platform == PlatformID.Unix )
+				{
+					System.Diagnostics.Process.Start( "xdg-open", "\"" + Address + "\"" );
+				}
+				else
+				{
+					System.Diagnostics.Process.Start( Address );
+				}
 			}
 			catch( Exception e )
 			{
