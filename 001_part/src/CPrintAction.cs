@@ -29,7 +29,16 @@ namespace はがき専科
 				Doc.PrintPage += ( s, e ) =>
 				{
 					CPersonData PersonData = PersonDataList[Page++];
-					FrontPaperPrint( e.PageBounds.Width, e.Graphics, MainForm.SenderData_DB.LoadByLabel( PersonData.SenderName ), PersonData );
+					// 300 dpi の画像に描いてから印刷する（libgdiplus は印刷の文字だけ位置と大きさを 100/72 倍にするため）
+					using( var Bmp = new Bitmap( e.PageBounds.Width * 3, e.PageBounds.Height * 3 ) )
+					{
+						using( Graphics G = Graphics.FromImage( Bmp ) )
+						{
+							G.Clear( Color.White );
+							FrontPaperPrint( Bmp.Width, G, MainForm.SenderData_DB.LoadByLabel( PersonData.SenderName ), PersonData );
+						}
+						e.Graphics.DrawImage( Bmp, e.PageBounds );
+					}
 					e.HasMorePages = Page < PersonDataList.Count;
 				};
 				try
