@@ -1,4 +1,5 @@
 using DllPicture;
+using System.Drawing;
 using System.Drawing.Printing;
 
 namespace はがき専科
@@ -24,8 +25,13 @@ namespace はがき専科
 			}
 		}
 
+		/// <summary>
+		/// デザインの座標は 1/100 インチ。ポイント単位に 0.72 倍で合わせる（Display 単位では文字の位置がずれる印刷系があるため）。
+		/// </summary>
 		private void PrintPage( object sender, PrintPageEventArgs e )
 		{
+			e.Graphics.PageUnit = GraphicsUnit.Point;
+			e.Graphics.ScaleTransform( 0.72f, 0.72f );
 			Picture.DrawDesign( e.Graphics );
 		}
 	}

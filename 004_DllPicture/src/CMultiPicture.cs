@@ -19,7 +19,7 @@ namespace DllPicture
 
 		internal List< CItem > Items = new List< CItem >();
 		internal CItem Selected;
-		internal Color BackGround = Color.White;
+		internal Color BackGround { get; set; } = Color.White;
 		private IMultiPicture Req;
 		private bool StringPaintMode;
 		private XElement OpenData;
