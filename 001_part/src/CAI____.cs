@@ -14,13 +14,13 @@ namespace はがき専科
 		/// <summary>
 		/// Static, so these choices carry over to the next time the dialog opens in the same run.
 		/// </summary>
-		internal static bool TRxGreetingCard;			// 前年やりとりした宛先を再印刷する
-		internal static bool RxToTxGreetingCard;		// ただし、年賀状返信した宛先は除く
-		internal static bool TxToRxGreetingCard;		// ただし、年賀状返信された宛先は除く
+		internal static bool TRxGreetingCard = true;			// 前年やりとりした宛先を再印刷する
+		internal static bool RxToTxGreetingCard = true;		// ただし、年賀状返信した宛先は除く
+		internal static bool TxToRxGreetingCard = true;		// ただし、年賀状返信された宛先は除く
 		internal static bool TxGreetingCard;			// 前年送った宛先を再印刷する
 		internal static bool RxGreetingCard;			// 前年受け取った宛先を再印刷する
-		internal static bool TxNourningCard;			// 送った宛先を再印刷する
-		internal static bool RxNourningCard;			// 受け取った宛先を再印刷する
+		internal static bool TxNourningCard = true;			// 送った宛先を再印刷する
+		internal static bool RxNourningCard = true;			// 受け取った宛先を再印刷する
 		private System.ComponentModel.IContainer components;
 		private CheckBox CB_TRxGreetingCard;
 		private Label label1;

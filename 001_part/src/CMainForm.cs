@@ -360,7 +360,7 @@ namespace はがき専科
 				{
 					FileViewItemSet();
 					// Form size and splitter are reset only when InitCheck is set. Column widths
-					// are reset to the defaults whenever the dialog returns Continue.
+					// are reset to the defaults whenever the dialog returns OK.
 					if (Dlg.InitCheck)
 					{
 						this.Size = FormSizeDef.FormSize;
@@ -548,10 +548,9 @@ namespace はがき専科
 				CMS_File.Items.Clear();
 				if (DGB_登録データ.SelectedRows.Count >= 1)
 				{
-					// The item menu appears only when the pressed row index equals the first
-					// selected row's C_DataNo. Otherwise the menu is left empty after being
-					// cleared.
-					if ((e.RowIndex == (int)(DGB_登録データ.SelectedRows[0].Cells["C_DataNo"].Value)))
+					// The item menu appears only when the pressed row is the first selected
+					// row. Otherwise the menu is left empty after being cleared.
+					if ((e.RowIndex == DGB_登録データ.SelectedRows[0].Index))
 					{
 						CMS_File.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{TSMI_印刷, toolStripSeparator1, TSMI_年賀はがき受信, TSMI_喪中はがき受信, toolStripSeparator2, TSMI_編集, TSMI_コピー, TSMI_削除});
 					}

@@ -217,7 +217,6 @@ namespace はがき専科
 			// 
 			// B_OK
 			// 
-			this.B_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.B_OK.Location = new System.Drawing.Point(470, 12);
 			this.B_OK.Name = "B_OK";
 			this.B_OK.Size = new System.Drawing.Size(88, 29);
@@ -313,7 +312,6 @@ namespace はがき専科
 			if( TB_氏名.Text.Trim() == "" )
 			{
 				MessageBox.Show( "氏名を入力してください。" );
-				this.DialogResult = DialogResult.None;
 				return;
 			}
 			PersonData = new CPersonData
@@ -322,6 +320,7 @@ namespace はがき専科
 				SenderName = (string)CB_差出人.SelectedItem, ZipCode = TB_郵便番号.Text, Address1 = TB_住所1.Text, Address2 = TB_住所2.Text,
 				Campany = TB_社名.Text, JointName1 = TB_連名1.Text, JointName2 = TB_連名2.Text, PrintReq = CB_印刷予約.Checked, Unnecessary = CB_送信不要.Checked
 			};
+			this.DialogResult = DialogResult.OK;
 		}
 	}
 }

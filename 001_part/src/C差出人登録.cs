@@ -158,7 +158,6 @@ namespace はがき専科
 			// 
 			// B_OK
 			// 
-			this.B_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.B_OK.Location = new System.Drawing.Point(470, 12);
 			this.B_OK.Name = "B_OK";
 			this.B_OK.Size = new System.Drawing.Size(88, 29);
@@ -240,7 +239,6 @@ namespace はがき専科
 			if( TB_名称.Text.Trim() == "" )
 			{
 				MessageBox.Show( "名称を入力してください。" );
-				this.DialogResult = DialogResult.None;
 				return;
 			}
 			SenderData = new CSenderData
@@ -248,6 +246,7 @@ namespace はがき専科
 				ID = SourceData.ID, Label = TB_名称.Text, Name = TB_氏名.Text, ZipCode = TB_郵便番号.Text,
 				Address1 = TB_住所1.Text, Address2 = TB_住所2.Text, JointName1 = TB_連名.Text, Other = TB_その他.Text
 			};
+			this.DialogResult = DialogResult.OK;
 		}
 	}
 }
