@@ -195,6 +195,9 @@ namespace はがき専科
 					OnDialog< CMainViewListSelect >( D => { TestData.Get< CheckBox >( D, "CB_グループ" ).Checked = false; Press( D, "B_OK" ); } );
 					TestData.Call( F, "TSMI_表示設定_Click", null, EventArgs.Empty );
 					Assert.False( TestData.Get< DataGridViewColumn >( F, "C_グループ" ).Visible );
+					OnDialog< CMainViewListSelect >( D => { TestData.Get< CheckBox >( D, "CB_初期化" ).Checked = true; Press( D, "B_OK" ); } );
+					TestData.Call( F, "TSMI_表示設定_Click", null, EventArgs.Empty );
+					Assert.Equal( 1089, TestData.Get< SplitContainer >( F, "SC_List" ).SplitterDistance );
 					Close( F );
 
 					CMainViewListSelect.GroupNView = true;

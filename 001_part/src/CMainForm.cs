@@ -146,6 +146,9 @@ namespace はがき専科
 			View(false);
 			//項目表示
 			FileViewItemSet();
+			// Under Mono the splitter reads wrong until the form is shown, so its designer position is taken
+			// again here for the view-settings reset.
+			FormSizeDef.SplitterDistance = SC_List.SplitterDistance;
 			//サイズの復元
 			if (FormSizeInit.FormSize.Width > 0 && FormSizeInit.FormSize.Height > 0)
 			{
