@@ -29,16 +29,10 @@ namespace はがき専科
 				Doc.PrintPage += ( s, e ) =>
 				{
 					CPersonData PersonData = PersonDataList[Page++];
-					// 300 dpi の画像に描いてから印刷する（libgdiplus は印刷の文字だけ位置と大きさを 100/72 倍にするため）
-					using( var Bmp = new Bitmap( e.PageBounds.Width * 3, e.PageBounds.Height * 3 ) )
-					{
-						using( Graphics G = Graphics.FromImage( Bmp ) )
-						{
-							G.Clear( Color.White );
-							FrontPaperPrint( Bmp.Width, G, MainForm.SenderData_DB.LoadByLabel( PersonData.SenderName ), PersonData );
-						}
-						e.Graphics.DrawImage( Bmp, e.PageBounds );
-					}
+					// はがきの幅 394（1/100 インチ）で描き、ポイント単位に 0.72 倍で合わせる（CBackPrintAction と同じ。Display 単位では文字の位置がずれる印刷系があるため）
+					e.Graphics.PageUnit = GraphicsUnit.Point;
+					e.Graphics.ScaleTransform( 0.72f, 0.72f );
+					FrontPaperPrint( 394, e.Graphics, MainForm.SenderData_DB.LoadByLabel( PersonData.SenderName ), PersonData );
 					e.HasMorePages = Page < PersonDataList.Count;
 				};
 				try
