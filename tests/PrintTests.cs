@@ -153,13 +153,22 @@ namespace はがき専科
 
 				string Pdf = WaitPdf( Before, 2 );
 				Assert.NotNull( Pdf );
-				string Png = Path.Combine( Path.GetTempPath(), "hagaki-print-" + Guid.NewGuid().ToString( "N" ) );
-				Assert.NotNull( Run( "pdftoppm", "-png -r 100 -singlefile -f 2 -l 2 \"" + Pdf + "\" " + Png ) );
-				using( var Page = new Bitmap( Png + ".png" ) )		// 100 dpi: 3.94 px a millimetre
+				// Both pages have the same postal codes and sender, so their ink lies in the same place.
+				var Ink = new List< Rectangle >();
+				for( int Page = 1; Page <= 2; Page++ )
 				{
-					Assert.True( Dark( Page, new RectangleF( 44 * 3.94f, 12 * 3.94f, 48 * 3.94f, 8 * 3.94f ) ) > 50 );
+					string Png = Path.Combine( Path.GetTempPath(), "hagaki-print-" + Guid.NewGuid().ToString( "N" ) );
+					Assert.NotNull( Run( "pdftoppm", "-png -r 100 -singlefile -f " + Page + " -l " + Page + " \"" + Pdf + "\" " + Png ) );
+					using( var B = new Bitmap( Png + ".png" ) )
+					{
+						var X = Enumerable.Range( 0, B.Width ).Where( x => Dark( B, new RectangleF( x, 0, 1, B.Height ) ) > 0 ).ToList();
+						var Y = Enumerable.Range( 0, B.Height ).Where( y => Dark( B, new RectangleF( 0, y, B.Width, 1 ) ) > 0 ).ToList();
+						Ink.Add( Rectangle.FromLTRB( X.Min(), Y.Min(), X.Max(), Y.Max() ) );
+					}
+					File.Delete( Png + ".png" );
 				}
-				File.Delete( Png + ".png" );
+				Assert.True( Ink[0].Width > 300 );		// 100 dpi: a card is 394 px wide
+				Assert.Equal( Ink[0], Ink[1] );
 			}
 		}
 
@@ -239,6 +248,8 @@ namespace はがき専科
 			{
 				using( var DB = new CPersonData_SQLite() ) DB.Add( TestData.Person( "移動 先" ) );
 				string NewDir = Path.Combine( Path.GetDirectoryName( Data.Dir ), "新しい場所" );
+				Directory.CreateDirectory( Path.Combine( NewDir, "DATA" ) );		// a folder used before: the copy replaces its files
+				File.WriteAllText( Path.Combine( NewDir, "DATA", "PersonData.db" ), "" );
 				var MainForm = TestData.ShowMainForm();
 				int Step = 0;		// 0: press the data-folder button, 1: answer that dialog, 2: cancel the settings
 				using( Answer( F =>

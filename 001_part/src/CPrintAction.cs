@@ -31,6 +31,7 @@ namespace はがき専科
 					CPersonData PersonData = PersonDataList[Page++];
 					// はがきの幅 394（1/100 インチ）で描き、ポイント単位に 0.72 倍で合わせる（CBackPrintAction と同じ。Display 単位では文字の位置がずれる印刷系があるため）
 					e.Graphics.PageUnit = GraphicsUnit.Point;
+					e.Graphics.ResetTransform();	// Mono は前のページの変換を持ち越すため
 					e.Graphics.ScaleTransform( 0.72f, 0.72f );
 					FrontPaperPrint( 394, e.Graphics, MainForm.SenderData_DB.LoadByLabel( PersonData.SenderName ), PersonData );
 					e.HasMorePages = Page < PersonDataList.Count;
