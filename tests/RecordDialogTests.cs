@@ -122,6 +122,10 @@ namespace はがき専科
 			{
 				var F = ShowWith( "山田太郎" );
 				decimal Shown = 0;
+				// A double-click on the empty record list opens the editor as the button does.
+				OnDialog< C送受記録編集 >( D => { Shown = TestData.Get< NumericUpDown >( D, "NUD_Year" ).Value; Press( D, "B_Cancel" ); } );
+				TestData.Call( F, "LB_TRCheckData_DoubleClick", null, EventArgs.Empty );
+				Assert.Equal( F.ThisYear, Shown );
 				OnDialog< C送受記録編集 >( D =>
 				{
 					var Year = TestData.Get< NumericUpDown >( D, "NUD_Year" );

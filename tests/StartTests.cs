@@ -36,6 +36,33 @@ namespace はがき専科
 		}
 
 		[Fact]
+		public void PreviewAndRecordListShowTheRowJustSelected()
+		{
+			using( new TestData() )
+			{
+				using( var DB = new CPersonData_SQLite() )
+				{
+					for( int Year = 2021; Year <= 2023; Year++ )
+					{
+						var P = TestData.Person( "宛先" + Year );
+						P.TRCheckDataList.SetTRCheckData( Year, new CTRCheckData { TxGreetingCard = true } );
+						DB.Add( P );
+					}
+				}
+				var MainForm = TestData.ShowMainForm();
+				var Grid = TestData.Get< DataGridView >( MainForm, "DGB_登録データ" );
+				foreach( int Row in new[] { 1, 0, 2 } )
+				{
+					Grid.CurrentCell = Grid.Rows[Row].Cells["C_Number"];
+					Application.DoEvents();
+					Assert.StartsWith( ( 2021 + Row ) + "年", TestData.Get< ListBox >( MainForm, "LB_TRCheckData" ).Items[0].ToString() );
+				}
+				MainForm.Close();
+				MainForm.Dispose();
+			}
+		}
+
+		[Fact]
 		public void FirstStartMakesItsDataFolderInTheUserFolder()
 		{
 			using( var Data = new TestData() )

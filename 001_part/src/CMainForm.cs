@@ -78,9 +78,7 @@ namespace はがき専科
 						//ファイルのコピー
 						foreach (string s in System.IO.Directory.GetFiles(CMainForm.DataSaveDir + "\\DATA"))
 						{
-							// File.Copy without overwrite throws if a file of the same name
-							// already exists in the target DATA folder.
-							System.IO.File.Copy(s, CMainForm.NextDataSaveDir + "\\DATA\\" + System.IO.Path.GetFileName(s));
+							System.IO.File.Copy(s, CMainForm.NextDataSaveDir + "\\DATA\\" + System.IO.Path.GetFileName(s), true);
 						}
 						//以前のファイルは削除しない
 					}
@@ -571,7 +569,8 @@ namespace はがき専科
 
 		private void DGB_登録データ_CellEnter(object sender, DataGridViewCellEventArgs e)
 		{
-			PB_PostCard.Refresh();
+			// 選択行が移ってから描くように、再描画は後に回す
+			PB_PostCard.Invalidate();
 		}
 
 		private void DGB_登録データ_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
@@ -753,8 +752,8 @@ namespace はがき専科
 		private void LB_TRCheckData_DoubleClick(object sender, EventArgs e)
 		{
 			// The first four characters of the list entry are read as the year to open. A null
-			// selection becomes an empty string through ObjectToString before Substring.
-			int ReqViewYear = CFunction.ObjectToInt(CFunction.ObjectToString(LB_TRCheckData.SelectedItem).Substring(0, 4));
+			// selection becomes an empty string, read as 0 (no year asked, as from 追加/編集).
+			int ReqViewYear = CFunction.ObjectToInt(CFunction.ObjectToString(LB_TRCheckData.SelectedItem).PadRight(4).Substring(0, 4));
 			View送受記録編集(ReqViewYear);
 		}
 		private void View送受記録編集(int ReqViewYear)
