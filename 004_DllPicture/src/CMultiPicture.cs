@@ -13,7 +13,7 @@ namespace DllPicture
 	/// 裏面のデザイン画面。ViewSize（1/100 インチ、はがき 394×583）のキャンバスを枠いっぱいに縮尺して描き、
 	/// 画像とテキストを置いて、マウスで選択・移動、ホイールで拡大・縮小する。
 	/// </summary>
-	public class CMultiPicture : PictureBox
+	public class CMultiPicture : PictureBox, IMessageFilter
 	{
 		public static Size ViewSize = new Size( 394, 583 );
 
@@ -28,6 +28,24 @@ namespace DllPicture
 		public CMultiPicture( IContainer Container )
 		{
 			Container.Add( this );
+			Application.AddMessageFilter( this );
+		}
+
+		protected override void Dispose( bool disposing )
+		{
+			Application.RemoveMessageFilter( this );
+			base.Dispose( disposing );
+		}
+
+		/// <summary>
+		/// ホイールはフォーカスのあるコントロールに届く（Mono ではフォーカスが無いとどこにも届かない）ので、
+		/// キャンバスの上で回したものはここで 1 回だけ受けて、ほかへは渡さない。
+		/// </summary>
+		public bool PreFilterMessage( ref Message m )
+		{
+			if( m.Msg != 0x020A || !Visible || !ClientRectangle.Contains( PointToClient( Cursor.Position ) ) ) return false;	// WM_MOUSEWHEEL
+			PB_MainPicture_MouseWheel( this, new MouseEventArgs( MouseButtons.None, 0, 0, 0, (short)( (long)m.WParam >> 16 ) ) );
+			return true;
 		}
 
 		public void Init( IMultiPicture Parent, Size Size, int Win32Color )
