@@ -210,8 +210,7 @@ namespace はがき専科
 				CBackSideData.SetList( new List< CBackSideData >() );
 
 				var MainForm = TestData.ShowMainForm();
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 				Assert.False( File.Exists( Path.Combine( Data.Dir, "DATA", "古い.BKD" ) ) );
 				Assert.Null( CBackSideData.GetData( "古い" ) );
 				Assert.True( File.Exists( Path.Combine( Data.Dir, "DATA", "新しい.BKD" ) ) );

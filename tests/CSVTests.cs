@@ -16,12 +16,6 @@ namespace はがき専科
 			return FileName;
 		}
 
-		private static void Close( CMainForm MainForm )
-		{
-			MainForm.Close();
-			MainForm.Dispose();
-		}
-
 		private static CPersonData Stored( string Name, bool Deleted = false )
 		{
 			var P = TestData.Person( Name, "自宅" );
@@ -48,7 +42,7 @@ namespace はがき専科
 				}
 				var MainForm = TestData.ShowMainForm();
 				CPersonDataOutput.PersonDataOutput( MainForm, CSVFile( Data ) );
-				Close( MainForm );
+				TestData.Close( MainForm );
 				byte[] Bytes = File.ReadAllBytes( CSVFile( Data ) );
 				Assert.Equal( new byte[] { 0xEF, 0xBB, 0xBF }, Bytes.Take( 3 ) );
 				string Text = File.ReadAllText( CSVFile( Data ) );
@@ -71,7 +65,7 @@ namespace はがき専科
 				Assert.Equal( 0, SkipNo );
 				Assert.Equal( 2, TestData.Get< DataGridView >( MainForm, "DGB_登録データ" ).Rows.Count );
 				var List = MainForm.PersonData_DB.Reads();
-				Close( MainForm );
+				TestData.Close( MainForm );
 				CPersonData Old = List[0], New = List[1];
 				Assert.NotEqual( Old.ID, New.ID );
 				foreach( var F in typeof( CPersonData ).GetFields().Where( F => F.Name != "ID" && F.Name != "TRCheckDataList" ) )
@@ -94,7 +88,7 @@ namespace はがき専科
 				}
 				var MainForm = TestData.ShowMainForm();
 				CSenderDataOutput.SenderDataOutput( MainForm, CSVFile( Data ) );
-				Close( MainForm );
+				TestData.Close( MainForm );
 				Assert.Equal( "名称,氏名,郵便番号,住所1,住所2,連名,その他\r\n自宅,山田太郎,1000001,東京都,1-1,花子,\"TEL 03,1234\"\r\n", File.ReadAllText( CSVFile( Data ) ) );
 			}
 		}
@@ -113,7 +107,7 @@ namespace はがき専科
 				int SkipNo;
 				Assert.Equal( 1, CSenderDataInput.SenderDataInput( MainForm, CSVFile( Data ), out SkipNo ) );
 				var List = MainForm.SenderData_DB.Reads();
-				Close( MainForm );
+				TestData.Close( MainForm );
 				Assert.Equal( 6, List[1].ID );
 				foreach( var F in typeof( CSenderData ).GetFields().Where( F => F.Name != "ID" ) )
 				{
@@ -138,7 +132,7 @@ namespace はがき専科
 				Format.FirstLineCutReq = true;
 				Assert.Equal( 1, CPersonDataInput.PersonDataInput( MainForm, FileName, Format, out SkipNo ) );
 				var List = MainForm.PersonData_DB.Reads();
-				Close( MainForm );
+				TestData.Close( MainForm );
 				Assert.Equal( new[] { "姓名", "山田太郎", "山田太郎" }, List.Select( P => P.Name ) );
 				Assert.Equal( "1000001", List[2].ZipCode );
 				Assert.Equal( "", List[2].Address1 );
@@ -158,7 +152,7 @@ namespace はがき専科
 				Assert.Equal( 1, CPersonDataInput.PersonDataInput( MainForm, FileName, CPersonDataInput.DefaultFormat(), out SkipNo ) );
 				Assert.Equal( 1, SkipNo );
 				var List = MainForm.PersonData_DB.Reads();
-				Close( MainForm );
+				TestData.Close( MainForm );
 				Assert.Equal( "山田商事, 本社", List.Single().Campany );
 				Assert.False( List[0].PrintReq );
 			}

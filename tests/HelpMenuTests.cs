@@ -82,8 +82,7 @@ namespace はがき専科
 				}
 				var MainForm = TestData.ShowMainForm();
 				string[] Lines = Browse( Data, 1, () => TestData.Call( MainForm, "B_MapView_Click", null, EventArgs.Empty ) );
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 
 				Assert.Single( Lines );
 				Assert.Matches( "^https://[!-~]+$", Lines[0] );
@@ -109,8 +108,7 @@ namespace はがき専科
 					TestData.Call( MainForm, "MI_取扱説明書_Click", null, EventArgs.Empty );
 					TestData.Call( MainForm, "MI_不具合報告_Click", null, EventArgs.Empty );
 				} );
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 
 				Assert.Equal( 3, Lines.Length );
 				Assert.Contains( Settings["SupportWebAddress"].Value, Lines );

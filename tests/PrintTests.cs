@@ -142,8 +142,7 @@ namespace はがき専科
 				}
 				var List = MainForm.PersonData_DB.Reads();
 				Assert.Equal( 3, TestData.Get< DataGridView >( MainForm, "DGB_登録データ" ).Rows.Count );
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 				Assert.Equal( new[] { false, false, false }, List.Select( P => P.PrintReq ) );
 				Assert.True( List[0].TRCheckDataList.GetTRCheckData( Year ).TxGreetingCard );
 				Assert.False( List[0].TRCheckDataList.GetTRCheckData( Year ).RxTxGreetingCard );
@@ -199,8 +198,7 @@ namespace はがき専科
 				finally
 				{
 					CMainForm.Mode = 0;
-					MainForm.Close();
-					MainForm.Dispose();
+					TestData.Close( MainForm );
 				}
 			}
 		}
@@ -224,8 +222,7 @@ namespace はがき専科
 						TestData.Call( MainForm, "TSMI_設定_Click", null, EventArgs.Empty );
 					}
 					Assert.Equal( 1, CMainForm.Mode );
-					MainForm.Close();
-					MainForm.Dispose();
+					TestData.Close( MainForm );
 
 					CMainForm.Mode = 0;
 					MainForm = TestData.ShowMainForm();
@@ -235,8 +232,7 @@ namespace はがき専科
 				finally
 				{
 					CMainForm.Mode = 0;
-					MainForm.Close();
-					MainForm.Dispose();
+					TestData.Close( MainForm );
 				}
 			}
 		}
@@ -271,15 +267,13 @@ namespace はがき専科
 				{
 					TestData.Call( MainForm, "TSMI_設定_Click", null, EventArgs.Empty );
 				}
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 				Assert.Equal( Data.Dir, CMainForm.DataSaveDir );
 
 				MainForm = TestData.ShowMainForm();
 				Assert.Equal( NewDir, CMainForm.DataSaveDir );
 				Assert.Equal( "移動 先", MainForm.PersonData_DB.Reads()[0].Name );
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 				Assert.True( File.Exists( Path.Combine( NewDir, "DATA", "PersonData.db" ) ) );
 				Assert.True( File.Exists( Path.Combine( Data.Dir, "DATA", "PersonData.db" ) ) );		// the old data stays
 			}

@@ -37,7 +37,6 @@ namespace はがき専科
 			using( var DB = new CPersonData_SQLite() ) foreach( var N in Names ) DB.Add( TestData.Person( N ) );
 			return TestData.ShowMainForm();
 		}
-		private static void Close( CMainForm F ) { F.Close(); F.Dispose(); }
 
 		[Fact]
 		public void RecipientIsAddedWithASenderLabelAndEditedInPlace()
@@ -59,7 +58,7 @@ namespace はがき専科
 				TestData.Call( F, "TSMI_編集_Click", null, EventArgs.Empty );
 				CPersonData Edited = Stored()[0];
 				Assert.Equal( new object[] { Old.ID, "山田太郎", "友人", "2025:100000" }, new object[] { Edited.ID, Edited.Name, Edited.Group, Edited.TRCheckDataList.ToString() } );
-				Close( F );
+				TestData.Close( F );
 			}
 		}
 
@@ -78,7 +77,7 @@ namespace はがき専科
 				TestData.Call( F, "TSMI_編集_Click", null, EventArgs.Empty );
 				Assert.Equal( "山田太郎", ( (CPersonData)Grid( F ).Rows[0].Cells["C_Object"].Value ).Name );
 				Assert.False( Stored()[0].Unnecessary );
-				Close( F );
+				TestData.Close( F );
 
 				using( var DB = new CSenderData_SQLite() )
 				{
@@ -153,7 +152,7 @@ namespace はがき専科
 				Assert.Equal( F.ThisYear - 1, Shown );
 				Assert.True( Checked );
 				Assert.True( ( (CPersonData)Grid( F ).Rows[0].Cells["C_Object"].Value ).TRCheckDataList.GetTRCheckData( F.ThisYear - 1 ).TxGreetingCard );
-				Close( F );
+				TestData.Close( F );
 			}
 		}
 
@@ -181,7 +180,7 @@ namespace はがき専科
 				} );
 				TestData.Call( F, "TSMI_送受信記録_Click", null, EventArgs.Empty );
 				Assert.Equal( ( F.ThisYear - 1 ) + ":000010;" + F.ThisYear + ":001000", Stored()[0].TRCheckDataList.ToString() );
-				Close( F );
+				TestData.Close( F );
 			}
 		}
 
@@ -202,13 +201,13 @@ namespace はがき専科
 					OnDialog< CMainViewListSelect >( D => { TestData.Get< CheckBox >( D, "CB_初期化" ).Checked = true; Press( D, "B_OK" ); } );
 					TestData.Call( F, "TSMI_表示設定_Click", null, EventArgs.Empty );
 					Assert.Equal( 1089, TestData.Get< SplitContainer >( F, "SC_List" ).SplitterDistance );
-					Close( F );
+					TestData.Close( F );
 
 					CMainViewListSelect.GroupNView = true;
 					F = TestData.ShowMainForm();
 					Assert.False( TestData.Get< DataGridViewColumn >( F, "C_グループ" ).Visible );
 					Assert.True( TestData.Get< DataGridViewColumn >( F, "C_社名" ).Visible );
-					Close( F );
+					TestData.Close( F );
 				}
 				finally
 				{
@@ -231,7 +230,7 @@ namespace はがき専科
 				TestData.Call( F, "TSMI_削除済みデータの復元_Click", null, EventArgs.Empty );
 				Assert.Equal( 1, Grid( F ).Rows.Count );
 				Assert.False( Stored()[0].DeleteData );
-				Close( F );
+				TestData.Close( F );
 			}
 		}
 
@@ -255,7 +254,7 @@ namespace はがき専科
 				// The print-reservation check box of a row without records turns on without a warning.
 				TestData.Call( F, "DGB_登録データ_CellMouseUp", G, new DataGridViewCellMouseEventArgs( 3, 0, 0, 0, new MouseEventArgs( MouseButtons.Left, 1, 0, 0, 0 ) ) );
 				Assert.Equal( new[] { "A" }, Stored().Where( P => P.PrintReq ).Select( P => P.Name ) );
-				Close( F );
+				TestData.Close( F );
 			}
 		}
 
@@ -293,7 +292,7 @@ namespace はがき専科
 				OnDialog< CAI印刷予約 >( D => { TestData.Get< CheckBox >( D, "CB_RxGreetingCardNonTx" ).Checked = true; Press( D, "B_OK" ); } );
 				TestData.Call( F, "TSMI_AI印刷予約_Click", null, EventArgs.Empty );
 				Assert.Equal( new[] { "今年受信" }, Stored().Where( P => P.PrintReq ).Select( P => P.Name ) );
-				Close( F );
+				TestData.Close( F );
 			}
 		}
 	}

@@ -24,14 +24,12 @@ namespace はがき専科
 				Assert.Contains( "（年賀はがきモード）", MainForm.Text );
 				Assert.True( TestData.Get< CPostCardView >( MainForm, "PB_PostCard" ).Height > 100 );
 				TestData.Get< DataGridViewColumn >( MainForm, "C_Name" ).Width = 133;
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 
 				MainForm = TestData.ShowMainForm();
 				Assert.Equal( 133, TestData.Get< DataGridViewColumn >( MainForm, "C_Name" ).Width );
 				Assert.Equal( 2, TestData.Get< DataGridView >( MainForm, "DGB_登録データ" ).Rows.Count );
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 			}
 		}
 
@@ -57,8 +55,7 @@ namespace はがき専科
 					Application.DoEvents();
 					Assert.StartsWith( ( 2021 + Row ) + "年", TestData.Get< ListBox >( MainForm, "LB_TRCheckData" ).Items[0].ToString() );
 				}
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 			}
 		}
 
@@ -72,8 +69,7 @@ namespace はがき専科
 				Assert.Equal( Data.Dir, CMainForm.DataSaveDir );
 				Assert.True( File.Exists( Path.Combine( Data.Dir, "DATA", "PersonData.db" ) ) );
 				Assert.True( File.Exists( Path.Combine( Data.Dir, "DataSaveDir.xml" ) ) );
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 			}
 		}
 
@@ -98,8 +94,7 @@ namespace はがき専科
 					DB.Add( new CSenderData { ID = 1, Label = "古い", DeleteData = true, DeleteDate = DateTime.Today.AddDays( -40 ) } );
 				}
 				var MainForm = TestData.ShowMainForm();
-				MainForm.Close();
-				MainForm.Dispose();
+				TestData.Close( MainForm );
 				using( var DB = new CPersonData_SQLite() )
 				{
 					Assert.Equal( new[] { "新しい" }, DB.ReadsDeleteData().ConvertAll( P => P.Name ) );

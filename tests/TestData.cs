@@ -29,7 +29,7 @@ namespace はがき専科
 		}
 
 		/// <summary>
-		/// A main form as Program.Main makes it, loaded and shown; the caller disposes it with its own Dispose().
+		/// A main form as Program.Main makes it, loaded and shown; the caller ends it with Close().
 		/// </summary>
 		public static CMainForm ShowMainForm()
 		{
@@ -37,6 +37,15 @@ namespace はがき専科
 			MainForm.Show();
 			Application.DoEvents();
 			return MainForm;
+		}
+
+		/// <summary>
+		/// Closes a main form as its close box would, then disposes it.
+		/// </summary>
+		public static void Close( CMainForm MainForm )
+		{
+			MainForm.Close();
+			MainForm.Dispose();
 		}
 
 		/// <summary>
