@@ -16,7 +16,7 @@ namespace はがき専科
 			var Tm = new Timer { Interval = 50 };
 			Tm.Tick += ( s, e ) =>
 			{
-				T Dlg = Application.OpenForms.OfType< T >().FirstOrDefault( F => F.Visible && F != Except );
+				T Dlg = Application.OpenForms.OfType< T >().LastOrDefault( F => F.Visible && F != Except );
 				if( Dlg == null ) return;
 				Tm.Stop();
 				Act( Dlg );
@@ -231,6 +231,27 @@ namespace はがき専科
 				Assert.Equal( 1, Grid( F ).Rows.Count );
 				Assert.False( Stored()[0].DeleteData );
 				TestData.Close( F );
+			}
+		}
+
+		[Fact]
+		public void RestoreOfAStoreThatCannotBeReadSaysSoAndCloses()
+		{
+			using( var Data = new TestData() )
+			{
+				foreach( var Name in new[] { "PersonData.db", "SenderData.db" } ) System.IO.File.WriteAllText( System.IO.Path.Combine( Data.Dir, "DATA", Name ), "not a database" );
+				foreach( var RB in new[] { "RB_宛先", "RB_差出人" } )
+				{
+					int Said = 0;
+					OnDialog< C復元選択 >( D =>
+					{
+						TestData.Get< RadioButton >( D, RB ).Checked = true;
+						OnDialog< Form >( Box => { Said++; Box.Close(); }, D );
+						Press( D, "B_OK" );
+					} );
+					using( var Choice = new C復元選択( null ) ) Assert.Equal( DialogResult.OK, Choice.ShowDialog() );
+					Assert.Equal( 1, Said );
+				}
 			}
 		}
 

@@ -122,6 +122,12 @@ namespace はがき専科
                 MessageBox.Show("名称が指定されていません。名称を指定してください。", "エラー");
                 return;
             }
+            // 名称はDATAフォルダのファイル名になるので、フォルダの区切りやファイル名に使えない文字は受け付けない
+            if (FileName.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0 || FileName.Contains("\\"))
+            {
+                MessageBox.Show("名称に使えない文字（\\ / など）が含まれています。名称を変えてください。", "エラー");
+                return;
+            }
             // 開いたファイル名と同名かどうか判定
             bool NewOld;
             // Keeping the opened name skips the duplicate check, so the file is overwritten

@@ -6,6 +6,7 @@ namespace はがき専科
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing) DisposeData();
 			if (disposing && (components != null))
 			{
 				components.Dispose();

@@ -44,7 +44,7 @@ namespace はがき専科
 			FormSizeDef.JointName1With = C_連名1.Width;
 			FormSizeDef.JointName2With = C_連名2.Width;
 		}
-		public void Dispose()
+		private void DisposeData()
 		{
 			// Both stores are disposed before the form itself. Either can still be null if loading
 			// stopped before it was created.
@@ -56,7 +56,6 @@ namespace はがき専科
 			{
 				SenderData_DB.Dispose();
 			}
-			base.Dispose();
 		}
 		private void CMainForm_Load(object sender, EventArgs e)
 		{

@@ -15,7 +15,8 @@ namespace はがき専科
 
       PersonData_DB = new CPersonData_SQLite();
 
-      View();
+      // 読めないときに閉じられるよう、ShowDialog の中（Load）で読む
+      Load += (s, e) => View();
     }
 
     internal void View()
@@ -48,7 +49,8 @@ namespace はがき専科
         Cursor.Current = bak_cursor;
         MessageBox.Show("システムサーバーに接続できません。");
 
-        this.Close();
+        // 復元選択の画面が前面に残っていても閉じるよう、Close でなく DialogResult で閉じる
+        this.DialogResult = DialogResult.Cancel;
       }
 
       Cursor.Current = bak_cursor;

@@ -424,6 +424,9 @@ namespace はがき専科
 					// delete can read it back from the row.
 					DGB_登録データ.Rows.Add(new object[] { item, item.Label, item.Name, item.ZipCode, item.Address1, item.Address2, item.JointName1, item.Other });
 				}
+				// The row index was taken in the sorted view, so the rows are sorted again before
+				// the cell at that index is picked.
+				CFunction.DataGridViewSort(DGB_登録データ);
 				DataGridViewCell cel = null;
 				if (DGB_登録データ.Rows.Count > 0)
 				{
@@ -436,9 +439,6 @@ namespace はがき専科
 					}
 					cel = DGB_登録データ.Rows[row].Cells["C_Label"];
 				}
-				// The cell is picked before sorting, so after the sort the same row object stays
-				// current even if it moves.
-				CFunction.DataGridViewSort(DGB_登録データ);
 				DGB_登録データ.CurrentCell = cel;
 			}
 			else

@@ -30,7 +30,8 @@ namespace はがき専科 {
     public C差出人復元() {
       InitializeComponent();
       SenderData_DB = new CSenderData_SQLite();
-      View();
+      // 読めないときに閉じられるよう、ShowDialog の中（Load）で読む
+      Load += (s, e) => View();
     }
 
     //データを表示・更新する
@@ -54,7 +55,8 @@ namespace はがき専科 {
         // Restores the normal cursor first so the message box is not shown under the wait cursor.
         Cursor.Current = work;
         MessageBox.Show("システムサーバーに接続できません。");
-        Close();
+        // 復元選択の画面が前面に残っていても閉じるよう、Close でなく DialogResult で閉じる
+        DialogResult = DialogResult.Cancel;
       }
 
       Cursor.Current = work;
