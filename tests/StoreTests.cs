@@ -55,6 +55,27 @@ namespace はがき専科
 			}
 		}
 
+		private class CBase : DllSQLite.CSQLiteBase
+		{
+			public int Run( string SQL ) { return CmdExecuteNonQuery( SQL ); }
+		}
+
+		[Fact]
+		public void StatementsRunOnTheBaseOpenedAgain()
+		{
+			using( var Data = new TestData() )
+			using( var DB = new CBase() )
+			{
+				string File = System.IO.Path.Combine( Data.Dir, "DATA", "Base.db" );
+				Assert.True( DB.DBSetupBase( File ) );
+				DB.Run( "CREATE TABLE T ( A INTEGER )" );
+				Assert.Equal( 1, DB.Run( "INSERT INTO T DEFAULT VALUES" ) );
+				DB.CloseDB();
+				Assert.True( DB.OpenBase( File ) );
+				Assert.Equal( 1, DB.Run( "INSERT INTO T DEFAULT VALUES" ) );
+			}
+		}
+
 		[Fact]
 		public void SendersByLabelAndMaxID()
 		{

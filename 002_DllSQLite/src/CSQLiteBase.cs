@@ -17,9 +17,9 @@ namespace DllSQLite
     }
     private void SetCommandText(string st)
     {
-      // Cmd is created once and stays bound to the Conn current at that moment.
+      // Cmd is created once and follows the Conn that OpenBase or DBSetupBase opened last.
       if (null == Cmd) Cmd = new SQLiteCommand(st, Conn);
-      else Cmd.CommandText = st;
+      else { Cmd.Connection = Conn; Cmd.CommandText = st; }
     }
     protected SQLiteDataReader CmdExecuteReader(string st)
     {
@@ -43,8 +43,8 @@ namespace DllSQLite
         catch (Exception e)
         {
           CSystemLog.WriteMessage("CSQLiteBase.CmdExecuteNonQuery() : " + Cmd.CommandText + e.Message);
-          // A failure returns 0, the same as a statement that changed no rows.
-          return 0;
+          // A failure is logged and passed on, so it is not taken for a statement that changed no rows.
+          throw;
         }
       }
     }
@@ -83,9 +83,11 @@ namespace DllSQLite
       {
         // This uses its own command without taking Semapho, and errors are neither logged nor
         // rethrown.
-        DbCommand cmd = Conn.CreateCommand();
-        cmd.CommandText = ST;
-        cmd.ExecuteNonQuery();
+        using (DbCommand cmd = Conn.CreateCommand())
+        {
+          cmd.CommandText = ST;
+          cmd.ExecuteNonQuery();
+        }
         return true;
       }
       catch { return false; }
