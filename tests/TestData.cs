@@ -29,7 +29,7 @@ namespace はがき専科
 		}
 
 		/// <summary>
-		/// A main form as Program.Main makes it, loaded and shown; the caller ends it with Close().
+		/// A main form as Program.Main makes it, loaded and shown; the caller ends it with TestData.Close.
 		/// </summary>
 		public static CMainForm ShowMainForm()
 		{
