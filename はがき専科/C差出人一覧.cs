@@ -454,11 +454,11 @@ namespace はがき専科
 		{
 			if (DGB_登録データ.SelectedRows.Count >= 1)
 			{
-				using (C差出人登録 div = new C差出人登録((CSenderData)DGB_登録データ.SelectedRows[0].Cells["C_Object"].Value))
+				using (C差出人登録 Dlg = new C差出人登録((CSenderData)DGB_登録データ.SelectedRows[0].Cells["C_Object"].Value))
 				{
-					if (div.ShowDialog() == DialogResult.OK)
+					if (Dlg.ShowDialog() == DialogResult.OK)
 					{
-						SenderData_DB.Update(div.SenderData);
+						SenderData_DB.Update(Dlg.SenderData);
 					}
 				}
 				View();
@@ -468,15 +468,15 @@ namespace はがき専科
 		{
 			if (DGB_登録データ.SelectedRows.Count >= 1)
 			{
-				using (C差出人登録 div = new C差出人登録((CSenderData)DGB_登録データ.SelectedRows[0].Cells["C_Object"].Value))
+				using (C差出人登録 Dlg = new C差出人登録((CSenderData)DGB_登録データ.SelectedRows[0].Cells["C_Object"].Value))
 				{
-					if (div.ShowDialog() == DialogResult.OK)
+					if (Dlg.ShowDialog() == DialogResult.OK)
 					{
 						// The ID counter is bumped before Add, so each new entry gets MaxID plus
 						// one; with MaxID 12 the copy gets ID 13.
 						SenderData_DB.MaxID++;
-						div.SenderData.ID = SenderData_DB.MaxID;
-						SenderData_DB.Add(div.SenderData);
+						Dlg.SenderData.ID = SenderData_DB.MaxID;
+						SenderData_DB.Add(Dlg.SenderData);
 					}
 				}
 				View();
@@ -506,13 +506,13 @@ namespace はがき専科
 		}
 		private void Add()
 		{
-			using (C差出人登録 div = new C差出人登録())
+			using (C差出人登録 Dlg = new C差出人登録())
 			{
-				if (div.ShowDialog() == DialogResult.OK)
+				if (Dlg.ShowDialog() == DialogResult.OK)
 				{
 					SenderData_DB.MaxID++;
-					div.SenderData.ID = SenderData_DB.MaxID;
-					SenderData_DB.Add(div.SenderData);
+					Dlg.SenderData.ID = SenderData_DB.MaxID;
+					SenderData_DB.Add(Dlg.SenderData);
 				}
 			}
 			View();

@@ -36,16 +36,16 @@ namespace はがき専科 {
 
     //データを表示・更新する
     internal void View() {
-      Cursor work = Cursor.Current;
+      Cursor preCursor = Cursor.Current;
       Cursor.Current = Cursors.WaitCursor;
 
       //削除データを取得する
-      List<CSenderData> con = SenderData_DB.ReadsDeleteData();
-      if (con != null) {
+      List<CSenderData> list = SenderData_DB.ReadsDeleteData();
+      if (list != null) {
         // Drops the current cell before the rows it points at are cleared.
         DGB_削除データ.CurrentCell = null;
         DGB_削除データ.Rows.Clear();          //リストをクリアする
-        foreach (CSenderData c in con) {
+        foreach (CSenderData c in list) {
           // Values must follow the grid's column order; the record itself goes into the hidden
           // C_Object column so the buttons can read it back.
           DGB_削除データ.Rows.Add(new Object[] { c, c.Label, c.Name, c.ZipCode, c.Address1, c.Address2, c.JointName1, c.Other });
@@ -53,13 +53,13 @@ namespace はがき専科 {
         CFunction.DataGridViewSort(DGB_削除データ);
       } else {
         // Restores the normal cursor first so the message box is not shown under the wait cursor.
-        Cursor.Current = work;
+        Cursor.Current = preCursor;
         MessageBox.Show("システムサーバーに接続できません。");
         // 復元選択の画面が前面に残っていても閉じるよう、Close でなく DialogResult で閉じる
         DialogResult = DialogResult.Cancel;
       }
 
-      Cursor.Current = work;
+      Cursor.Current = preCursor;
     }
 
     //復元クリック

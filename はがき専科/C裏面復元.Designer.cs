@@ -105,7 +105,7 @@ namespace はがき専科
             Name = "C裏面復元";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             Text = "削除済み裏面データ";
-            Shown += C裏面復活_Shown;
+            Shown += C裏面復元_Shown;
             ((System.ComponentModel.ISupportInitialize)DGB_List).EndInit();
             ResumeLayout(false);
         }

@@ -14,7 +14,7 @@ namespace はがき専科
             InitializeComponent();
         }
 
-        private void C裏面復活_Shown(object sender, EventArgs e)
+        private void C裏面復元_Shown(object sender, EventArgs e)
         {
             View();
         }

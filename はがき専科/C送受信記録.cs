@@ -30,7 +30,7 @@ namespace はがき専科
             NUD_Year.Value = MainForm.ThisYear;
         }
 
-        private void C受信登録_Shown(object sender, System.EventArgs e)
+        private void C送受信記録_Shown(object sender, System.EventArgs e)
         {
             // Init stays false until the form is shown, so setting NUD_Year.Value in the
             // constructor does not trigger View. Checking RB_ThisYear afterwards fires its
@@ -505,7 +505,7 @@ namespace はがき専科
             Name = "C送受信記録";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             Text = "送受信記録リスト";
-            Shown += C受信登録_Shown;
+            Shown += C送受信記録_Shown;
             ((System.ComponentModel.ISupportInitialize)DGB_登録データ).EndInit();
             ((System.ComponentModel.ISupportInitialize)NUD_Year).EndInit();
             ResumeLayout(false);
