@@ -50,7 +50,7 @@ namespace はがき専科
 		/// </summary>
 		public static void LoadFile()
 		{
-			bool Fg = false;
+			bool Loaded = false;
 			bool Retry = false;
 
 			string Path = CMainForm.DataSaveDir + @"\DATA\SetupData.xml";
@@ -58,7 +58,7 @@ namespace はがき専科
 
 			do
 			{
-				// When LoadFileSet returns false, the attempts end with Fg still false.
+				// When LoadFileSet returns false, the attempts end with Loaded still false.
 				if( !DllShare.CFile.LoadFileSet( ref Retry, Path, BakPath ) ) break;
 				var Deserializer = new XmlSerializer( typeof( CBackup ) );
 				// Lets the reader accept characters that XML 1.0 forbids instead of throwing on
@@ -95,7 +95,7 @@ namespace はがき専科
 						CMainViewListSelect.CampanyView = Backup.CampanyView;	
 						CMainViewListSelect.JointName1View = Backup.JointName1View;	
 						CMainViewListSelect.JointName2View = Backup.JointName2View;	
-						Fg = true;
+						Loaded = true;
 					}
 					catch
 					{
@@ -103,19 +103,18 @@ namespace はがき専科
 					}
 				}
 			}
-			while( !Fg && Retry );
+			while( !Loaded && Retry );
 			// Runs whether or not loading succeeded. Every .BKD file in DATA without a back-side
 			// entry is added under its name minus the four-character extension, so "Card.BKD"
 			// becomes "Card".
-			string[] Fs = Directory.GetFiles( CMainForm.DataSaveDir + @"\DATA" );
-			foreach( var F in Fs )
+			foreach( var F in Directory.GetFiles( CMainForm.DataSaveDir + @"\DATA" ) )
 			{
 				if( System.IO.Path.GetExtension( F ) != ".BKD" ) continue;
 				string Fn = System.IO.Path.GetFileName( F );
 				Fn = Fn.Substring( 0, Fn.Length - 4 );
 				if( CBackSideData.GetData( Fn ) == null ) CBackSideData.AddData( Fn );
 			}
-			if( !Fg ) SaveFile();
+			if( !Loaded ) SaveFile();
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace はがき専科
 		/// </summary>
 		public static void LoadDataSaveDir()
 		{
-			bool Fg = false;
+			bool Loaded = false;
 			bool Retry = false;
 
 			string Path = CApp.GetUserAppDataPath() + @"\DataSaveDir.xml";
@@ -55,7 +55,7 @@ namespace はがき専科
 						CMainForm.NextDataSaveDir = Backup.NextDataSaveDir;
 						CMainForm.DataCpoyReq = Backup.DataCpoyReq;
 					
-						Fg = true;
+						Loaded = true;
 					}
 					catch
 					{
@@ -63,8 +63,8 @@ namespace はがき専科
 					}
 				}
 			}
-			while( !Fg && Retry );
-			if( !Fg ) { CMainForm.DataSaveDir = CApp.GetUserAppDataPath(); SaveDataSaveDir(); }
+			while( !Loaded && Retry );
+			if( !Loaded ) { CMainForm.DataSaveDir = CApp.GetUserAppDataPath(); SaveDataSaveDir(); }
 		}
 
 		public static void SaveDataSaveDir()
