@@ -117,21 +117,21 @@ namespace はがき専科
 
 		private void TextSet()
 		{
-			string appendPath = "";
+			string appendTitle = "";
 			// Any Mode other than 0–2 leaves the title without a mode suffix.
 			switch (CMainForm.Mode)
 			{
 				case 0:
-					appendPath = "（年賀はがきモード）";
+					appendTitle = "（年賀はがきモード）";
 					break;
 				case 1:
-					appendPath = "（喪中はがきモード）";
+					appendTitle = "（喪中はがきモード）";
 					break;
 				case 2:
-					appendPath = "（一般はがきモード）";
+					appendTitle = "（一般はがきモード）";
 					break;
 			}
-			this.Text = "はがき専科" + appendPath;
+			this.Text = "はがき専科" + appendTitle;
 		}
 
 		private void CMainForm_Shown(object sender, EventArgs e)
@@ -414,7 +414,7 @@ namespace はがき専科
 			if (DGB_登録データ.SelectedRows.Count >= 1)
 			{
 				CPersonData PersonData = (CPersonData)(DGB_登録データ.SelectedRows[0].Cells["C_Object"].Value);
-				if (System.Windows.Forms.MessageBox.Show(PersonData.Name + "\n年賀はがき受信記録をセットしますか？", "" + ThisYear.ToString() + " 年度 受信記録", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+				if (System.Windows.Forms.MessageBox.Show(PersonData.Name + "\n年賀はがき受信記録をセットしますか？", ThisYear.ToString() + " 年度 受信記録", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
 				{
 					CTRCheckData TRCheckData = PersonData.TRCheckDataList.GetTRCheckData(ThisYear);
 					TRCheckData.RxGreetingCard = true;
@@ -448,7 +448,7 @@ namespace はがき専科
 			if (DGB_登録データ.SelectedRows.Count >= 1)
 			{
 				CPersonData PersonData = (CPersonData)(DGB_登録データ.SelectedRows[0].Cells["C_Object"].Value);
-				if (System.Windows.Forms.MessageBox.Show(PersonData.Name + "\n喪中はがき受信記録をセットしますか？", "" + ThisYear.ToString() + " 年度 受信記録", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
+				if (System.Windows.Forms.MessageBox.Show(PersonData.Name + "\n喪中はがき受信記録をセットしますか？", ThisYear.ToString() + " 年度 受信記録", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
 				{
 					CTRCheckData TRCheckData = PersonData.TRCheckDataList.GetTRCheckData(ThisYear);
 					// A mourning card already recorded for this year is not set again; a message
@@ -580,17 +580,17 @@ namespace はがき専科
 				if (e.RowIndex < DGB_登録データ.Rows.Count)
 				{
 					//印刷予約チェック
-					if (e.ColumnIndex == 3)
+					if (e.ColumnIndex == C_PrintReq.Index)
 					{
 						CPersonData PersonData = (CPersonData)(DGB_登録データ.Rows[e.RowIndex].Cells["C_Object"].Value);
 						// The duplicate-print warning is shown only when turning a reservation on.
 						// Turning it off needs no confirmation.
 						if (!(PersonData.PrintReq))
 						{
-							string Temp = PersonData.PrintCheck(ThisYear);
-							if (!String.IsNullOrEmpty(Temp))
+							string Msg = PersonData.PrintCheck(ThisYear);
+							if (!String.IsNullOrEmpty(Msg))
 							{
-								if (System.Windows.Forms.MessageBox.Show(Temp + "印刷予約しますか？", "印刷予約確認", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
+								if (System.Windows.Forms.MessageBox.Show(Msg + "印刷予約しますか？", "印刷予約確認", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
 								{
 									return;
 								}
