@@ -19,7 +19,7 @@ namespace はがき専科
             this.C_DataNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_Number = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Cグループ = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.C_グループ = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_差出人 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_郵便番号 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_住所1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -52,7 +52,7 @@ namespace はがき専科
             this.C_DataNo,
             this.C_Number,
             this.C_Name,
-            this.Cグループ,
+            this.C_グループ,
             this.C_差出人,
             this.C_郵便番号,
             this.C_住所1,
@@ -105,12 +105,12 @@ namespace はがき専科
             this.C_Name.Name = "C_Name";
             this.C_Name.ReadOnly = true;
             // 
-            // Cグループ
+            // C_グループ
             // 
-            this.Cグループ.HeaderText = "グループ";
-            this.Cグループ.Name = "Cグループ";
-            this.Cグループ.ReadOnly = true;
-            this.Cグループ.Width = 80;
+            this.C_グループ.HeaderText = "グループ";
+            this.C_グループ.Name = "C_グループ";
+            this.C_グループ.ReadOnly = true;
+            this.C_グループ.Width = 80;
             // 
             // C_差出人
             // 
@@ -211,7 +211,7 @@ namespace はがき専科
         private System.Windows.Forms.DataGridViewTextBoxColumn C_DataNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_Number;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_Name;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cグループ;
+        private System.Windows.Forms.DataGridViewTextBoxColumn C_グループ;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_差出人;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_郵便番号;
         private System.Windows.Forms.DataGridViewTextBoxColumn C_住所1;

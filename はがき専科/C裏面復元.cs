@@ -28,9 +28,9 @@ namespace はがき専科
         {
             DGB_List.CurrentCell = null;
             DGB_List.Rows.Clear();
-            foreach (var V_Data in CBackSideData.ReadDeleteData())
+            foreach (var Data in CBackSideData.ReadDeleteData())
             {
-                DGB_List.Rows.Add(V_Data.FileName);
+                DGB_List.Rows.Add(Data.FileName);
             }
         }
 
@@ -44,11 +44,11 @@ namespace はがき専科
                 {
                     return;
                 }
-                foreach (DataGridViewRow V_Row in DGB_List.SelectedRows)
+                foreach (DataGridViewRow Row in DGB_List.SelectedRows)
                 {
                     // The value in C_Object is the FileName that View stored, and it is what
                     // identifies the design.
-                    CBackSideData.RevivalData((string)V_Row.Cells["C_Object"].Value);
+                    CBackSideData.RevivalData((string)Row.Cells["C_Object"].Value);
                 }
                 View();
             }
@@ -62,9 +62,9 @@ namespace はがき専科
                 {
                     return;
                 }
-                foreach (DataGridViewRow V_Row in DGB_List.SelectedRows)
+                foreach (DataGridViewRow Row in DGB_List.SelectedRows)
                 {
-                    CBackSideData.DeleteData((string)V_Row.Cells["C_Object"].Value);
+                    CBackSideData.DeleteData((string)Row.Cells["C_Object"].Value);
                 }
                 View();
             }
