@@ -7,7 +7,8 @@ using Xunit;
 namespace はがき専科
 {
 	/// <summary>
-	/// The dialogs of issue 3, opened by the program's own handlers; a timer works the modal dialog.
+	/// The recipient, sender, record, view-settings, restore and AI reservation dialogs, opened by the program's own
+	/// handlers; a timer works the modal dialog.
 	/// </summary>
 	public class RecordDialogTests
 	{
